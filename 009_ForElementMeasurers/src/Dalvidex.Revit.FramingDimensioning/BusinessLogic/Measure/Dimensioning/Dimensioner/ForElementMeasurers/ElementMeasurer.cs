@@ -1,0 +1,17 @@
+using Autodesk.Revit.DB;
+
+namespace DrareRa.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers;
+
+
+public class DimensionAndTag
+{
+    public Dimension Dimension { get; set; }
+
+    public IndependentTag Tag { get; set; }
+
+    public DimensionAndTag(Dimension dimension, IndependentTag tag)
+    {
+        Dimension = dimension;
+        this.Tag = tag;
+    }
+}

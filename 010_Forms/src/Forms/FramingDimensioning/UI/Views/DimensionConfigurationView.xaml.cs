@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace DrareRa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
+/// <summary>
+/// Interaction logic for DimensionConfigurationView.xaml
+/// </summary>
+public partial class DimensionConfigurationView : UserControl {
+	public DimensionConfigurationView() {
+		InitializeComponent();
+	}
+}

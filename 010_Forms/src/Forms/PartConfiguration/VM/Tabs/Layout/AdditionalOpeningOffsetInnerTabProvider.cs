@@ -1,0 +1,24 @@
+using DrareRa.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace DrareRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+  /// <summary>
+  /// Provider for the AdditionOpeningOffset Tab
+  /// </summary>
+  public class AdditionalOpeningOffsetInnerTabProvider : MouseMoveChangeImageTabBase
+  {
+    public AdditionalOpeningOffsetInnerTabProvider()
+    {
+      TAG = "AdditionalOpeningOffsetTab";
+      DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating", "");
+      BaseImagePath = "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+      BaseImageName = "Sheathing_LayoutTree_Tab1";
+      SetDefaultImages();
+    }
+
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+      
+    }
+  }
+}

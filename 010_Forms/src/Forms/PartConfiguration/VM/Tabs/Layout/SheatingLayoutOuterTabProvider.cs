@@ -1,0 +1,24 @@
+using DrareRa.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace DrareRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+  /// <summary>
+  /// Provider for the Sheating Layout Outer Tab
+  /// </summary>
+  public class SheatingLayoutOuterTabProvider : MouseMoveChangeImageTabBase
+  {
+    public SheatingLayoutOuterTabProvider()
+    {
+      TAG = "SheathingLayoutTab";
+      DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+      BaseImagePath = "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+      BaseImageName = "Sheathing_LayoutTree_Tab2";
+      SetDefaultImages();
+    }
+
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+      
+    }
+  }
+}
