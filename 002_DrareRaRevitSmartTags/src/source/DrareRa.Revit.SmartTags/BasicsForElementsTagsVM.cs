@@ -1,4 +1,3 @@
-using DrareRa.Revit.FramingExtensions4D.Ui.ViewModels;
 using DrareRa.Revit.FramingExtensions4D.AddIn;
 using DrareRa.Wpf.Extensions;
 using System.Windows;
@@ -7,24 +6,12 @@ using DrareRa.ElementUtils;
 using DrareRa.Revit.FramingExtensions4D.Classes;
 using Autodesk.Revit.DB;
 using DrareRa.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers;
-using DrareRa.Revit.FramingDimensioning.BusinessLogic.InputBuilders;
-using DrareRa.Revit.FramingDimensioning.BusinessLogic.InputBuilders.Parameterizer;
-using DrareRa.Revit.FramingDimensioning.ExternalTools;
-using DrareRa.Revit.FramingDimensioning.Tools.Framing;
-using DrareRa.Common.Shared;
-using DrareRa.Repository.Managers;
-using DrareRa.Revit.FramingExtensions4D.Classes.WorkShop.Framing;
 using DrareRa.Geometry;
-using DrareRa.Revit.FramingDimensioning.ExternalTools.LimitedAreas.Viewers;
-using DrareRa.Revit.FramingDimensioning.ExternalTools.LimitedAreas;
-using DrareRa.CommonControls.WPF.Notifications;
 using System.Windows.Controls;
-using Ac.Mui.Base;
 using Microsoft.VisualBasic;
 using DrareRa.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags;
 using Microsoft.Win32;
 using DrareRa.Utilities;
-using DrareRa.BimCore.Constants;
 using DrareRa.ProgressBar;
 namespace DrareRa.Revit.FramingDimensioning.Plugin
 {

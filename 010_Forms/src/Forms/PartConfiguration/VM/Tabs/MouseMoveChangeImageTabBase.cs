@@ -47,7 +47,7 @@ namespace DrareRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
       if (BaseImagePath.Contains("NonSheathingParts"))
       {
         packImagesPath = "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images";
-        if (GLOBAL_STATE.FRAME_HOST_TYPE != default(GLOBAL_STATE.FrameType))
+        if (GLOBAL_STATE.FRAME_HOST_TYPE != default(Classes.DataClasses.FrameHostType))
         {
           if (GLOBAL_STATE.IsSteelTool())
             return BaseImagePath.Replace(packImagesPath, "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorMetal");
@@ -58,7 +58,7 @@ namespace DrareRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
       }
       else
       {
-        if (GLOBAL_STATE.FRAME_HOST_TYPE != default(GLOBAL_STATE.FrameType))
+        if (GLOBAL_STATE.FRAME_HOST_TYPE != default(Classes.DataClasses.FrameHostType))
         {
           if (GLOBAL_STATE.IsSteelTool())
             return BaseImagePath.Replace(packImagesPath, "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorMetal");

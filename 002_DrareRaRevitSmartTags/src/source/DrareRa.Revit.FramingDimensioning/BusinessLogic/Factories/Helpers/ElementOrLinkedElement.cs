@@ -1,0 +1,6 @@
+namespace DrareRa.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers
+{
+    public class ElementOrLinkedElement
+    {
+    }
+}

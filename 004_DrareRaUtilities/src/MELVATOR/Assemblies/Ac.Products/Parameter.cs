@@ -1,0 +1,9 @@
+namespace Ac.Products
+{
+    public class Parameter
+    {
+        public string Key;
+
+        public string Value;
+    }
+}

@@ -1,0 +1,5 @@
+namespace DrareRa.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface IParsedElement
+{
+}

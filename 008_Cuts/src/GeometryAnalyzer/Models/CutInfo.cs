@@ -1,0 +1,5 @@
+namespace DrareRa.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}

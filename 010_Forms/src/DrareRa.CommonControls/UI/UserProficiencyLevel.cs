@@ -1,0 +1,8 @@
+namespace DrareRa.CommonControls.UI
+{
+  public enum UserProficiencyLevel
+  {
+    Standard,
+    Autocad
+  }
+}

@@ -1,0 +1,6 @@
+namespace DrareRa.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using Autodesk.Revit.UI;
+using DrareRa.Utilities.AppDomainUtils;
+using Resources = DrareRa.Utilities.Properties.Resources;
+
+namespace DrareRa.Revit.FramingExtensions4D.AddIn
+{
+  /// <summary>
+  /// The add-in Revit starts (registered by DrareRa.Revit.FramingExtensions4D.addin)
+  /// </summary>
+  public class FramingExtensionsApplication : IExternalApplication
+  {
+    public Result OnStartup(UIControlledApplication application)
+    {
+      ConfigAppDomain.InitAppDomain(ConfigAppDomain.GetDesiredLanguage(), Resources.ApplicationData_ProductG36, Resources.ApplicationData_SubProductG36, ConfigAppDomain.GetHelpUrl());
+
+      var libraryPath = ApplicationData.GetFolderInApplicationDataAndToolFolder("Library");
+      ConfigAppDomain.SetComponentLibaryPath(libraryPath);
+      ApplicationData.SetLibraryPaths(application, Resources.ApplicationData_SubProductG36, libraryPath);
+      return Result.Succeeded;
+    }
+
+    public Result OnShutdown(UIControlledApplication application)
+    {
+      ApplicationData.RemoveFromLibraryPath(application, Resources.ApplicationData_SubProductG36);
+      return Result.Succeeded;
+    }
+  }
+}

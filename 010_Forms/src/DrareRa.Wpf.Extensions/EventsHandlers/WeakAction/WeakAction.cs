@@ -1,0 +1,6 @@
+namespace DrareRa.Wpf.Extensions.EventsHandlers.WeakAction
+{
+    public class WeakAction<T>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace DrareRa.Revit.FramingExtensions4D.Forms.AssemblyErrorReport
+{
+    public enum ReportItemType
+    {
+        Error,
+        Warning
+    }
+}

@@ -1,0 +1,6 @@
+namespace DrareRa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
+{
+  public class SheathingConfigurationVM
+  {
+  }
+}
