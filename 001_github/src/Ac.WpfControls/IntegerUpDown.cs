@@ -1,0 +1,4 @@
+namespace Ac.WpfControls
+{
+    public class IntegerUpDown { }
+}

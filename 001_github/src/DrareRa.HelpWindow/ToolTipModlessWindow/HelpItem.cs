@@ -1,0 +1,4 @@
+namespace DrareRa.HelpWindow.ToolTipModlessWindow
+{
+    public class HelpItem { }
+}

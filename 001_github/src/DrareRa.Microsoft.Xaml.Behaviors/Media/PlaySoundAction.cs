@@ -1,0 +1,4 @@
+namespace DrareRa.Microsoft.Xaml.Behaviors.Media
+{
+    public class PlaySoundAction { }
+}

@@ -1,0 +1,4 @@
+namespace DrareRa.TreeListViewControl.TreeListViewCustom
+{
+    public class TextChangedBehavior { }
+}

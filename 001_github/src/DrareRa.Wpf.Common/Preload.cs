@@ -1,0 +1,4 @@
+namespace DrareRa.Wpf.Common
+{
+    public class Preload { }
+}

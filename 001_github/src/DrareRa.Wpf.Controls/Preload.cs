@@ -1,0 +1,4 @@
+namespace DrareRa.Wpf.Controls
+{
+    public class Preload { }
+}

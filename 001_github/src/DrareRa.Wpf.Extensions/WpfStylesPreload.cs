@@ -1,0 +1,4 @@
+namespace DrareRa.Wpf.Extensions
+{
+    public class WpfStylesPreload { }
+}

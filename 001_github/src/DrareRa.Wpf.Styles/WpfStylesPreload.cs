@@ -1,0 +1,4 @@
+namespace DrareRa.Wpf.Styles
+{
+    public class WpfStylesPreload { }
+}

@@ -1,0 +1,3 @@
+namespace DrareRa.Wpf.Styles.Resources.Themes;
+
+public interface IThemeResources { }

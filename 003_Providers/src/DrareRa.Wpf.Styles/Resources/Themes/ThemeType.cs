@@ -1,0 +1,7 @@
+namespace DrareRa.Wpf.Styles.Resources.Themes;
+
+public enum ThemeType
+{
+    Light,
+    Dark
+}
