@@ -31,7 +31,7 @@ namespace Ac.Mui
 
         public static void SetControlsText(Control container)
         {
-            var text = GetString(typeof(Localization).Assembly, container.Text, null);
+            var text = GetString(typeof(Localization).Assembly, container.Text, (string)null);
             if (text != null)
                 container.Text = text;
 

@@ -1,6 +1,6 @@
 using Autodesk.Revit.UI;
 using DrareRa.Utilities.AppDomainUtils;
-using Resources = DrareRa.Utilities.Properties.Resources;
+using ProductResources = DrareRa.Utilities.Properties.Resources;
 
 namespace DrareRa.Revit.FramingExtensions4D.AddIn
 {
@@ -11,17 +11,17 @@ namespace DrareRa.Revit.FramingExtensions4D.AddIn
   {
     public Result OnStartup(UIControlledApplication application)
     {
-      ConfigAppDomain.InitAppDomain(ConfigAppDomain.GetDesiredLanguage(), Resources.ApplicationData_ProductG36, Resources.ApplicationData_SubProductG36, ConfigAppDomain.GetHelpUrl());
+      ConfigAppDomain.InitAppDomain(ConfigAppDomain.GetDesiredLanguage(), ProductResources.ApplicationData_ProductG36, ProductResources.ApplicationData_SubProductG36, ConfigAppDomain.GetHelpUrl());
 
       var libraryPath = ApplicationData.GetFolderInApplicationDataAndToolFolder("Library");
       ConfigAppDomain.SetComponentLibaryPath(libraryPath);
-      ApplicationData.SetLibraryPaths(application, Resources.ApplicationData_SubProductG36, libraryPath);
+      ApplicationData.SetLibraryPaths(application, ProductResources.ApplicationData_SubProductG36, libraryPath);
       return Result.Succeeded;
     }
 
     public Result OnShutdown(UIControlledApplication application)
     {
-      ApplicationData.RemoveFromLibraryPath(application, Resources.ApplicationData_SubProductG36);
+      ApplicationData.RemoveFromLibraryPath(application, ProductResources.ApplicationData_SubProductG36);
       return Result.Succeeded;
     }
   }

@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Windows;
 using Ac.Mui;
+using Localization = Ac.Mui.Localization;
 using DrareRa.CommonControls.UI.DisplayModel;
 using DrareRa.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using DrareRa.Revit.FramingExtensions4D.Forms.SplitFunctionalityRT;

@@ -1,4 +1,5 @@
 using Ac.Mui;
+using Localization = Ac.Mui.Localization;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Windows;

@@ -309,7 +309,7 @@ namespace DrareRa.Utilities.AppDomainUtils
             return _ProductPath;
         }
 
-        public static string GetFolderNameInFolder(string FolderName, string Folder, FileExistsAction fileExistsAction)
+        public static string GetFolderNameInFolder(string FolderName, string Folder, FileExistsAction fileExistsAction = FileExistsAction.None)
         {
             // Create folder if not exist
             string fullPath = Path.Combine(Folder, FolderName);
