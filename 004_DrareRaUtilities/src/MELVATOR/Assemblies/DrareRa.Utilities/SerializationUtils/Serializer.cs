@@ -20,7 +20,8 @@ namespace DrareRa.Utilities.SerializationUtils
             try
             {
                 var serializer = new XmlSerializer(serializationClass);
-                using (var reader = XmlReader.Create(path))
+                using (var stream = File.OpenRead(path))
+                using (var reader = XmlReader.Create(stream))
                 {
                     if (useCanDeserializeToCheck && !serializer.CanDeserialize(reader))
                         return null;
