@@ -22,9 +22,7 @@ namespace Autodesk.Revit.UI
 {
     public enum Result
     {
-        Succeeded,
-        Failed,
-        Cancelled
+        Succeeded
     }
 
     public class UIControlledApplication

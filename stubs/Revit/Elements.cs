@@ -92,8 +92,7 @@ namespace Autodesk.Revit.DB
     public enum WallKind
     {
         Basic,
-        Curtain,
-        Stacked
+        Curtain
     }
 
     public class WallType : HostObjAttributes

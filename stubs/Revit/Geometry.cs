@@ -55,11 +55,6 @@ namespace Autodesk.Revit.DB
         {
         }
 
-        public static Line CreateBound(XYZ endpoint1, XYZ endpoint2)
-        {
-            if (endpoint1.IsAlmostEqualTo(endpoint2))
-                throw new ArgumentException("The points are too close to make a line.");
-            return new Line(endpoint1, endpoint2);
-        }
+        public static Line CreateBound(XYZ endpoint1, XYZ endpoint2) => new Line(endpoint1, endpoint2);
     }
 }

@@ -14,7 +14,7 @@ namespace DrareRa.CommonControls.Services
 
     public ConfigurationLocationsProvider(string repositoryDirectory, string initialPersonalPath)
     {
-      _filePath = Path.Combine(repositoryDirectory ?? "", FileName);
+      _filePath = Path.Combine(repositoryDirectory, FileName);
       _initialPersonalPath = initialPersonalPath;
     }
 
