@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Reflection;
 using System.Resources;
@@ -12,6 +13,7 @@ namespace Ac.Mui
     public static class Localization
     {
         private const string TableName = ".Resources.ML.Strings";
+        private static readonly ConcurrentDictionary<Assembly, ResourceManager> ResourceManagers = new ConcurrentDictionary<Assembly, ResourceManager>();
 
         public static string GetString(string name)
         {
@@ -21,7 +23,7 @@ namespace Ac.Mui
         public static string GetString(Assembly assembly, string name, string defaultValue = "")
         {
             var culture = CultureInfo.GetCultureInfo(ConfigAppDomain.GetDesiredLanguage());
-            return GetResourceManager(assembly).GetString(name, culture) ?? defaultValue;
+            return ResourceManagers.GetOrAdd(assembly, GetResourceManager).GetString(name, culture) ?? defaultValue;
         }
 
         public static string GetString(Assembly assembly, string name, object[] arguments)
