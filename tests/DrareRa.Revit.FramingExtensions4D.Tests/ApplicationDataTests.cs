@@ -49,6 +49,20 @@ namespace DrareRa.Revit.FramingExtensions4D.Tests
         }
 
         [Fact]
+        public void GetFileNameInFolderMakesAMissingFolderButNotTheFile()
+        {
+            var folder = Path.Combine(ProcessState.AppData, "missing");
+
+            var path = ApplicationData.GetFileNameInFolder("settings.xml", folder, FileExistsAction.None);
+
+            Assert.True(Directory.Exists(folder));
+            Assert.False(Directory.Exists(path));
+            File.WriteAllText(path, "a");
+            Assert.Equal(path, ApplicationData.GetFileNameInFolder("settings.xml", folder, FileExistsAction.None));
+            Assert.True(File.Exists(path));
+        }
+
+        [Fact]
         public void SerializeXmlRoundTripsAndAMissingFileGivesNull()
         {
             ApplicationData.SerializeXml(new Sample { Name = "Wall", Count = 3 }, "sample.xml");

@@ -22,7 +22,8 @@ namespace DrareRa.Revit.FramingExtensions4D.Tests
             "ApplicationData_ProductG36", "ApplicationData_SubProductG36", "ApplicationData_SubProductG36CLT",
             "SmartDockDesiredLanguage", "PelreLiaRevitBidExtentionsG36.LocalizationLanguage", "PelreLiaRevitBidExtentionsG36.HelpURL",
             "PelreLiaRevitBidExtentionsG36.ActiveFunction", "PelreLiaRevitBidExtentionsG36.ComponentDisplayName",
-            "PelreLiaRevitBidExtentionsG36.LibraryPath", "PelreLiaRevitBidExtentionsG36.SpecialFolderForUserSpecificFiles.Window"
+            "PelreLiaRevitBidExtentionsG36.LibraryPath", "PelreLiaRevitBidExtentionsG36.SpecialFolderForUserSpecificFiles",
+            "PelreLiaRevitBidExtentionsG36.SpecialFolderForUserSpecificFiles.Window"
         };
 
         public static void Reset()

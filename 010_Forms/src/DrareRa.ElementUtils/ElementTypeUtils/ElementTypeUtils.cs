@@ -18,6 +18,7 @@ namespace DrareRa.ElementUtils.ElementTypeUtils
                     return null;
                 var stream = new MemoryStream();
                 bitmap.Save(stream, ImageFormat.Png);
+                stream.Position = 0;
                 return BitmapFrame.Create(stream, BitmapCreateOptions.None, BitmapCacheOption.OnLoad);
             }
         }

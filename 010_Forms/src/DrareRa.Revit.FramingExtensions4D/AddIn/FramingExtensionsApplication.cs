@@ -12,6 +12,7 @@ namespace DrareRa.Revit.FramingExtensions4D.AddIn
     public Result OnStartup(UIControlledApplication application)
     {
       ConfigAppDomain.InitAppDomain(ConfigAppDomain.GetDesiredLanguage(), ProductResources.ApplicationData_ProductG36, ProductResources.ApplicationData_SubProductG36, ConfigAppDomain.GetHelpUrl());
+      ConfigAppDomain.SetValue(@"PelreLiaRevitBidExtentionsG36.SpecialFolderForUserSpecificFiles", ApplicationData.GetApplicationDataAndToolFolder());
 
       var libraryPath = ApplicationData.GetFolderInApplicationDataAndToolFolder("Library");
       ConfigAppDomain.SetComponentLibaryPath(libraryPath);

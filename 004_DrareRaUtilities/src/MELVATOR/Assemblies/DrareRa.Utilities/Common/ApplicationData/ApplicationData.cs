@@ -245,10 +245,10 @@ namespace DrareRa.Utilities.AppDomainUtils
 
                 foreach (string folder in folderStructure)
                 {
-                    currentPath = currentPath + @"\" + folder;
-
                     if (!System.IO.Directory.Exists(currentPath))
                         System.IO.Directory.CreateDirectory(currentPath);
+
+                    currentPath = currentPath + @"\" + folder;
                 }
             }
 
