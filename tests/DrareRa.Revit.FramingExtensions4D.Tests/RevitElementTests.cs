@@ -66,7 +66,7 @@ namespace DrareRa.Revit.FramingExtensions4D.Tests
             setter.NextIsPerpendicularSetCurrent(current, pitched);
 
             Assert.Equal((rightAngle, !rightAngle), (next.IsEndLeft, next.IsTConnectionStart));
-            Assert.Equal((rightAngle, !rightAngle), (current.IsTConnectionEnd, current.IsEndRight));
+            Assert.Equal((rightAngle, !rightAngle), (current.IsEndRight, current.IsTConnectionEnd));
         }
 
         [Fact]
@@ -143,6 +143,28 @@ namespace DrareRa.Revit.FramingExtensions4D.Tests
 
             Assert.False(new ViewConfigItem().SetViewName(view, "Assembly A", "", true));
             Assert.Equal("Assembly A 1", view.Name);
+        }
+
+        [Fact]
+        public void SetViewNameThatRevitRefusesFailsAndLogsIt()
+        {
+            var view = new LockedView(_document, "Assembly A");
+
+            Assert.False(new ViewConfigItem().SetViewName(view, "Assembly B"));
+            Assert.Equal("The view name \"Assembly B\" could not be set.", Assert.Single(AssemblyErrorLoger.Items).Message);
+        }
+
+        private class LockedView : View
+        {
+            public LockedView(Document document, string name) : base(document, name)
+            {
+            }
+
+            public override string Name
+            {
+                get => base.Name;
+                set => throw new System.InvalidOperationException("The document is read-only.");
+            }
         }
     }
 }

@@ -109,7 +109,7 @@ namespace DrareRa.Revit.FramingExtensions4D.Tests
         [Theory]
         [InlineData(FrameHostType.WallFrame, ConfigurationType.Wood, "WindowFraming", StudType.KingStud, "WindowFraming_King_Studs")]
         [InlineData(FrameHostType.FloorFrame, ConfigurationType.Wood, "OpeningFraming", StudType.TopSupportHeaderStud, "FloorWindowFraming_Header")]
-        [InlineData(FrameHostType.WallFrame, ConfigurationType.WoodLog, "WindowFraming", StudType.VerticalStud, "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png")]
+        [InlineData(FrameHostType.WallFrame, ConfigurationType.WoodLog, "WindowFraming", StudType.VerticalStud, "OpeningFrame")]
         [InlineData(FrameHostType.WallFrame, ConfigurationType.Siding, "DoorFraming", StudType.SillStud, "LogWindowFraming_Sill")]
         [InlineData(FrameHostType.WallFrame, ConfigurationType.Wood, "DoorFraming", StudType.BottomTrimmerStud, "DoorFraming")]
         [InlineData(FrameHostType.WallFrame, ConfigurationType.Batting, "Bottom_Plate_Cut", StudType.BottomStud, "BattenWallFraming_Bottom_Plate_Cut")]

@@ -116,7 +116,9 @@ namespace DrareRa.Revit.FramingExtensions4D.Classes.Connectors
 
     public VisibilityVM GetCopy()
     {
-      return (VisibilityVM)MemberwiseClone();
+      var copy = (VisibilityVM)MemberwiseClone();
+      copy.PropertyChanged = null;
+      return copy;
     }
   }
 }

@@ -54,7 +54,15 @@ namespace DrareRa.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                if (addErrorsToLog)
+                {
+                    AssemblyErrorLoger.Log(ReportItemType.Error, view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                }
+
+                return false;
+            }
             return true;
         }
     }

@@ -34,7 +34,7 @@ namespace DrareRa.Revit.FramingExtensions4D.Forms
 
         TreeNodeInfoVM _commonSettings = new TreeNodeInfoVM(Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionCommonSettings", ""), "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Common_Settings.png", "CommonSettings", "WallFrame");
         TreeNodeInfoVM _wallFraming = new TreeNodeInfoVM("Wall Framing", "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Common_Settings.png", "WallFraming", "OpeningFrame");
-        TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+        TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "OpeningFrame");
         TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""), "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png", "DoorFraming", "DoorFraming");
         TreeNodeInfoVM _openingFraming = new TreeNodeInfoVM(Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionOpeningFraming", ""), "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Opening_Framing.png", "OpeningFraming", "OpeningFrame");
         TreeNodeInfoVM _lConnection = new TreeNodeInfoVM(Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionLConnection", ""), "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\L_Connections.png", "LConnection", "OpeningFrame");
@@ -89,8 +89,8 @@ namespace DrareRa.Revit.FramingExtensions4D.Forms
                 _nogging.PreviewResourceImage = "Bridging";
                 _nogging2.ResourceImage = "pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
+                _nogging2.PreviewResourceImage = "Bridging";
             }
-            _nogging2.PreviewResourceImage = "Bridging";
             if (ft != FrameHostType.WallFrame)
             {
                 string val = ft.ToString();

@@ -46,7 +46,7 @@ public class StandartLeftRightSetter : ILeftRightSetter
     {
         if (!setLeftRightInPerpendicularJoins) return;
 
-        if (!MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
+        if (MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
             current.IsEndRight = true;
         else
             current.IsTConnectionEnd = true;
