@@ -78,7 +78,7 @@ namespace DrareRa.Utilities.ColorUtilities
                 double mid_temp = temp1 * n * sextant;
                 double temp3 = temp2 + mid_temp;
                 double temp4 = temp1 - mid_temp;
-                switch (i)
+                switch (i % 6)
                 {
                     case 0:
                         {

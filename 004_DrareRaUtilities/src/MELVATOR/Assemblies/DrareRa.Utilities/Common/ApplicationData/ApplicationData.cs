@@ -632,6 +632,11 @@ namespace DrareRa.Utilities.AppDomainUtils
                 }
                 #endregion
             }
+            else
+            {
+                // nothing can be written to a folder that does not exist
+                return false;
+            }
 
             return true;
         }
@@ -648,7 +653,7 @@ namespace DrareRa.Utilities.AppDomainUtils
                 else
                     return null;
             }
-            catch (Exception x)
+            catch (Exception x) when (catchExceptions)
             {
                 return null;
             }
@@ -668,17 +673,18 @@ namespace DrareRa.Utilities.AppDomainUtils
             return GetFileName(sFileName, false);
         }
 
-        public static void RenameFile(string pathOld, string pathNew)
+        public static bool RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string source = ApplicationData.GetFileName(pathOld, false);
-                string destination = ApplicationData.GetFileName(pathNew, true);
+                string destination = ApplicationData.GetFileName(pathNew, false);
 
-                File.Copy(source, destination);
+                File.Copy(source, destination, true);
                 File.Delete(source);
+                return true;
             }
-            catch (Exception x) { }
+            catch (Exception x) { return false; }
         }
 
         /// <summary>
