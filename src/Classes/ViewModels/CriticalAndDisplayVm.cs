@@ -13,7 +13,7 @@ namespace DrareRa.Revit.FramingExtensions4D.Classes.Connectors
     private bool _back;
     private bool _front = true;
     private bool _side = true;
-    private bool _isMainGeomentryFrontEnabled = true;
+    private bool _isMainGeomentryFrontReadOnly = true;
 
     public VisibilityVM()
     {
@@ -75,10 +75,10 @@ namespace DrareRa.Revit.FramingExtensions4D.Classes.Connectors
     [XmlIgnore]
     public bool IsMainGeomentryFrontReadOnly
     {
-      get => _isMainGeomentryFrontEnabled;
+      get => _isMainGeomentryFrontReadOnly;
       set
       {
-        _isMainGeomentryFrontEnabled = value; OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
+        _isMainGeomentryFrontReadOnly = value; OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
       }
     }
 

@@ -44,8 +44,8 @@ namespace DrareRa.Revit.FramingExtensions4D
       framingDimVmDictionary.Source = new Uri("pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Forms\\FramingDimensioning\\UI\\Resources\\TemplateResources\\TabTemplates.xaml", UriKind.RelativeOrAbsolute);
 
       //CNC MARKING CONFIG - T1096
-      ResourceDictionary cncMarkingConfigMVm = new ResourceDictionary();
-      cncMarkingConfigMVm.Source = new Uri("pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Classes\\CNC\\MarkingConfig\\Templates.xaml", UriKind.RelativeOrAbsolute);
+      ResourceDictionary cncMarkingConfigDictionary = new ResourceDictionary();
+      cncMarkingConfigDictionary.Source = new Uri("pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Classes\\CNC\\MarkingConfig\\Templates.xaml", UriKind.RelativeOrAbsolute);
 
       ResourceDictionary framingMarkingNumberingSetupDictionary = new ResourceDictionary();
       framingMarkingNumberingSetupDictionary.Source = new Uri("pack://application:,,,/DrareRa.Revit.FramingExtensions4D;component\\Classes\\Mark\\NumberingSetup\\View\\NumberingSetupTabTemplates.xaml", UriKind.RelativeOrAbsolute);
@@ -61,7 +61,7 @@ namespace DrareRa.Revit.FramingExtensions4D
       window.Resources.MergedDictionaries.Add(customJoinDictionary);
       window.Resources.MergedDictionaries.Add(hipValleyDictionary);
       window.Resources.MergedDictionaries.Add(framingDimVmDictionary);
-      window.Resources.MergedDictionaries.Add(cncMarkingConfigMVm);
+      window.Resources.MergedDictionaries.Add(cncMarkingConfigDictionary);
       window.Resources.MergedDictionaries.Add(framingMarkingNumberingSetupDictionary);
     }
 

@@ -815,10 +815,10 @@ namespace DrareRa.Revit.FramingExtensions4D.Forms
                                                 )
                                             {
                                                 string name = GetTabName(Ct, pane.TAG, pane.GroupName, pane.StudsType, mt);
-                                                if (pane is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM ntn)
-                                                    pane.DisplayName = name + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(ntn.Index);
-                                                else if (pane is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm ncds)
-                                                    pane.DisplayName = name + ncds.GetIndexString();
+                                                if (pane is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfo)
+                                                    pane.DisplayName = name + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
+                                                else if (pane is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingBlock)
+                                                    pane.DisplayName = name + noggingBlock.GetIndexString();
                                                 else
                                                     pane.DisplayName = name;
 
@@ -830,19 +830,19 @@ namespace DrareRa.Revit.FramingExtensions4D.Forms
                                                 {
                                                     foreach (var item in dbt.RuleParameters)
                                                     {
-                                                        if (item.ValueObject is Wpf.Extensions.ObservableCollections.ObservableCollectionEx<Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider> wpf)
+                                                        if (item.ValueObject is Wpf.Extensions.ObservableCollections.ObservableCollectionEx<Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider> panes)
                                                         {
-                                                            foreach (var item2 in wpf)
+                                                            foreach (var item2 in panes)
                                                             {
                                                                 if (item2 != null)
                                                                 {
                                                                     if (item2.TAG != "CustomHeaderSill" && item2.TAG != "CustomDisplayName")
                                                                     {
                                                                         string name = GetTabName(Ct, item2.TAG, item2.GroupName, item2.StudsType, mt);
-                                                                        if (item2 is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM ntn)
-                                                                            item2.DisplayName = name + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(ntn.Index);
-                                                                        else if (item2 is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm ncds)
-                                                                            item2.DisplayName = name + ncds.GetIndexString();
+                                                                        if (item2 is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfo)
+                                                                            item2.DisplayName = name + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
+                                                                        else if (item2 is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingBlock)
+                                                                            item2.DisplayName = name + noggingBlock.GetIndexString();
                                                                         else
                                                                             item2.DisplayName = name;
                                                                     }

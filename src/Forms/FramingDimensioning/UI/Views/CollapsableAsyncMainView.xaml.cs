@@ -69,10 +69,10 @@ public partial class CollapsableAsyncMainView : Window {
 	}
 
 	public override void OnApplyTemplate() {
-		DependencyObject? buttonClose = GetTemplateChild("btnCollapse");
+		DependencyObject? btnCollapse = GetTemplateChild("btnCollapse");
 
-		if(buttonClose != null) {
-			((Button)buttonClose).Click += btnCollapseClick;
+		if(btnCollapse != null) {
+			((Button)btnCollapse).Click += btnCollapseClick;
 		}
 
 		base.OnApplyTemplate();
