@@ -16,10 +16,10 @@ namespace DrareRa.Wpf.Preload
         {
             //Preloading custom WPF Files with batcontrol mode requirement.
             //There should be one entry here per Namespace that has XAML control and is referenced by the ACCore DLLs
-            new DrareRa.Wpf.Extensions.WpfStylesPreload(); //preloading DrareRa.Wpf.Extensions WPF uxlist file namespace
-            new DrareRa.Wpf.Styles.WpfStylesPreload(); //preloading DrareRa.Wpf.Styles WPF uxlist file namespace
-            new DrareRa.Wpf.Controls.Preload(); //preloading DrareRa.Wpf.Controls WPF uxlist file namespace
-            new DrareRa.Wpf.Common.Preload(); //preloading DrareRa.Wpf.Common WPF uxlist file namespace
+            new DrareRa.Wpf.Extensions.WpfStylesPreload(); //preloading DrareRa.Wpf.Extensions WPF XAML file namespace
+            new DrareRa.Wpf.Styles.WpfStylesPreload(); //preloading DrareRa.Wpf.Styles WPF XAML file namespace
+            new DrareRa.Wpf.Controls.Preload(); //preloading DrareRa.Wpf.Controls WPF XAML file namespace
+            new DrareRa.Wpf.Common.Preload(); //preloading DrareRa.Wpf.Common WPF XAML file namespace
             new IntegerUpDown(); //preloading Ac.WpfControls namespace
             new TextChangedBehavior(); //preloading DrareRa.TreeListViewControl namespace
             new HelpItem(); //preloading DrareRa.HelpWindow namespace

@@ -97,7 +97,7 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
       {
         if (_previewImage == null && FrameHostType != null)
         {
-          _previewImage = ElementTypeUtils.GetPreviewImage(FrameHostType, new System.Drawing.Size(256, 256), new System.Drawing.Size(32, 32)) as BitmapSource;
+          _previewImage = ElementTypeUtils.GetPreviewImage(FrameHostType, new System.Drawing.Size(256, 256), new System.Drawing.Size(32, 32));
         }
         return _previewImage;
       }
